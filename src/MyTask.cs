@@ -79,14 +79,14 @@ namespace task0
 
         public void seta()
         {
-            throw new System.Exception("ggg" + System.DateTime.Now.ToString());
+            throw new Exception("ggg" + DateTime.Now.ToString());
         }
         public void catchEvent()
         {
             XmlDocument doc = new XmlDocument();
             XmlNode node = doc.CreateNode(XmlNodeType.XmlDeclaration, "", "");
             doc.AppendChild(node);
-            XmlElement firstelement = doc.CreateElement("", "ROOT", ""); ;
+            XmlElement firstelement = doc.CreateElement("", "ROOT", "");
             XmlText elementValue = doc.CreateTextNode("");
             firstelement.AppendChild(elementValue);
             doc.AppendChild(firstelement);
@@ -100,7 +100,7 @@ namespace task0
             {
                 elementValue = doc.CreateTextNode("");
 
-                XmlElement element2; ;
+                XmlElement element2;
 
 
                 XmlElement element = doc.CreateElement("", "data", "");
@@ -118,7 +118,7 @@ namespace task0
 
             // Even when reached, the built document is discarded, since this throws before it is
             // returned or raised as an event.
-            throw new System.Exception("dldldld");
+            throw new Exception("dldldld");
         }
 
         public void _ProcessMessage(string s)
